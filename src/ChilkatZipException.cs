@@ -1,0 +1,55 @@
+#region Using Directives
+
+using System;
+using System.Runtime.CompilerServices;
+
+using PELDEBEX.Library.CommonLibrary;
+
+#endregion
+
+namespace PELDEBEX.Library.Chilkat
+{
+    /// <summary>
+    /// Exception thrown when a zip archive operation fails.
+    /// </summary>
+    [Serializable]
+    public class ChilkatZipException : ChilkatException
+    {
+        #region Constructors
+
+        /// <summary>
+        /// The parameterless, message, inner-exception and serialization constructors all pass
+        /// straight to ChilkatException; the serialization one lets the type be rebuilt when
+        /// deserialized, so keep it alongside the Serializable attribute.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ChilkatZipException()
+        {
+        }
+
+        /// <param name="message"> The error message. </param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ChilkatZipException(string message)
+            : base(message)
+        {
+        }
+
+        /// <param name="message"> The error message. </param>
+        /// <param name="inner"> The inner exception. </param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ChilkatZipException(string message, Exception inner)
+            : base(message, inner)
+        {
+        }
+
+        /// <param name="info"> The serialization info. </param>
+        /// <param name="context"> The streaming context. </param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ChilkatZipException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        #endregion
+    }
+}
