@@ -13,6 +13,17 @@ namespace PELDEBEX.Library.Chilkat
     /// </summary>
     public class DirToBeAddedEventArgs : EventArgs, IEquatable<DirToBeAddedEventArgs>
     {
+        #region Constructors
+
+        /// <param name="dirName"> The name of the directory. </param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DirToBeAddedEventArgs(string dirName)
+        {
+            DirName = dirName;
+        }
+
+        #endregion
+
         #region Properties
 
         /// <summary>

@@ -8,6 +8,14 @@ namespace PELDEBEX.Library.Chilkat
     /// </summary>
     public class FileUnzippedEventArgs : EventArgs, IEquatable<FileUnzippedEventArgs>
     {
+        public FileUnzippedEventArgs(string filename, long fileSize, long compressedSize, bool isDirectory)
+        {
+            Filename = filename;
+            FileSize = fileSize;
+            CompressedSize = compressedSize;
+            IsDirectory = isDirectory;
+        }
+
         public string Filename { get; private set; }
 
         public long FileSize { get; private set; }

@@ -10,6 +10,14 @@ namespace PELDEBEX.Library.Chilkat
     public class FileZippedEventArgs : EventArgs, IEquatable<FileZippedEventArgs>
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public FileZippedEventArgs(string filename, long fileSize, long compressedSize)
+        {
+            Filename = filename;
+            FileSize = fileSize;
+            CompressedSize = compressedSize;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Equals(FileZippedEventArgs other)
         {
             if (ReferenceEquals(other, this))

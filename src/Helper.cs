@@ -22,7 +22,7 @@ namespace PELDEBEX.Library.Chilkat
             document.XmlResolver = null;
             // Malformed or empty input throws XmlException here; nothing below catches it.
             document.LoadXml(xml);
-            elementsByTagName = document.GetElementsByTagName(a.j("ZQByAHIAbwByAA=="));
+            elementsByTagName = document.GetElementsByTagName(StringDecoder.DecodeBase64Unicode("ZQByAHIAbwByAA=="));
             builder = new StringBuilder();
             enumerator = elementsByTagName.GetEnumerator();
             try

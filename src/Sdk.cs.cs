@@ -60,7 +60,7 @@ namespace PELDEBEX.Library.Chilkat
             success = html.UnlockComponent("HTMLTOTEXT_UNLOCK_CODE");
             if (!success)
             {
-                throw new ChilkatException(Helper.ParseChilkatXmlError(imap.LastErrorXml));
+                throw new ChilkatException(Helper.ParseChilkatXmlError(html.LastErrorXml));
             }
         }
     }

@@ -24,6 +24,12 @@ namespace PELDEBEX.Library.Chilkat
 
         }
 
+        public Smtp(IGuid guid)
+        {
+            _guid = guid;
+            _mailManObject = new global::Chilkat.MailMan();
+        }
+
         /// <summary>
         /// SMTP host/relay server to use.
         /// </summary>

@@ -8,6 +8,12 @@ namespace PELDEBEX.Library.Chilkat
     /// </summary>
     public class ToBeZippedEventArgs : EventArgs, IEquatable<ToBeZippedEventArgs>
     {
+        public ToBeZippedEventArgs(string filename, long fileSize)
+        {
+            Filename = filename;
+            FileSize = fileSize;
+        }
+
         public string Filename { get; private set; }
 
         public long FileSize { get; private set; }

@@ -7,6 +7,10 @@ namespace PELDEBEX.Library.Chilkat {
     /// instances are equal when both fields match.
     /// </summary>
     public class UnzipPercentDoneEventArgs : EventArgs, IEquatable<UnzipPercentDoneEventArgs> {
+        public UnzipPercentDoneEventArgs(int percentDone) {
+            PercentDone = percentDone;
+        }
+
         #region Properties
 
         public int PercentDone { get; private set; }
