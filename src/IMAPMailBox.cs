@@ -55,6 +55,7 @@ namespace PELDEBEX.Library.Chilkat
 			set
 			{
 				m_fullName = value;
+				m_name = null;
 			}
 		}
 
@@ -70,6 +71,7 @@ namespace PELDEBEX.Library.Chilkat
 			set
 			{
 				m_separatorChar = value;
+				m_name = null;
 			}
 		}
 
