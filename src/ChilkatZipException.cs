@@ -1,7 +1,6 @@
 #region Using Directives
 
 using System;
-using System.Runtime.CompilerServices;
 
 using PELDEBEX.Library.CommonLibrary;
 
@@ -22,13 +21,11 @@ namespace PELDEBEX.Library.Chilkat
         /// straight to ChilkatException; the serialization one lets the type be rebuilt when
         /// deserialized, so keep it alongside the Serializable attribute.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ChilkatZipException()
         {
         }
 
         /// <param name="message"> The error message. </param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ChilkatZipException(string message)
             : base(message)
         {
@@ -36,7 +33,6 @@ namespace PELDEBEX.Library.Chilkat
 
         /// <param name="message"> The error message. </param>
         /// <param name="inner"> The inner exception. </param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ChilkatZipException(string message, Exception inner)
             : base(message, inner)
         {
@@ -44,7 +40,6 @@ namespace PELDEBEX.Library.Chilkat
 
         /// <param name="info"> The serialization info. </param>
         /// <param name="context"> The streaming context. </param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ChilkatZipException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {

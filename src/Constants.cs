@@ -1,9 +1,3 @@
-#region Using Directives
-
-using System.Runtime.CompilerServices;
-
-#endregion
-
 namespace PELDEBEX.Library.Chilkat
 {
     /// <summary>
@@ -26,7 +20,6 @@ namespace PELDEBEX.Library.Chilkat
         /// Everything useful here is a const, read through the type name; an instance adds nothing
         /// and the value is compiled into callers.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Constants()
         {
         }

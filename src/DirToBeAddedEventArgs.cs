@@ -1,7 +1,6 @@
 #region Using Directives
 
 using System;
-using System.Runtime.CompilerServices;
 
 #endregion
 
@@ -16,7 +15,6 @@ namespace PELDEBEX.Library.Chilkat
         #region Constructors
 
         /// <param name="dirName"> The name of the directory. </param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DirToBeAddedEventArgs(string dirName)
         {
             DirName = dirName;
@@ -30,12 +28,12 @@ namespace PELDEBEX.Library.Chilkat
         /// Gets the name of the directory.
         /// </summary>
         /// <value> The name of the directory. </value>
-        public string DirName { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] private set; }
+        public string DirName { get; private set; }
 
         /// <summary>
         /// Gets a value indicating whether to exclude this directory(ies).
         /// </summary>
-        public bool Exclude { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] private set; }
+        public bool Exclude { get; private set; }
 
         #endregion
 
@@ -43,7 +41,6 @@ namespace PELDEBEX.Library.Chilkat
 
         /// <param name="other"> The other instance. </param>
         /// <returns> True if both instances are equal. </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Equals(DirToBeAddedEventArgs other)
         {
             // Equal only when the other is non-null and both DirName (ordinal string comparison,
@@ -58,7 +55,6 @@ namespace PELDEBEX.Library.Chilkat
 
         /// <param name="obj"> The other object. </param>
         /// <returns> True if both objects are equal. </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Equals(object obj)
         {
             // The exact type must match, so a derived instance never equals a base one even with
@@ -72,7 +68,6 @@ namespace PELDEBEX.Library.Chilkat
         }
 
         /// <returns> The hash code. </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override int GetHashCode()
         {
             // Uses the same two fields as Equals, so equal instances hash alike; a null DirName
@@ -88,7 +83,6 @@ namespace PELDEBEX.Library.Chilkat
         /// <param name="obj1"> The obj 1. </param>
         /// <param name="obj2"> The obj 2. </param>
         /// <returns> The result of the operator. </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool operator ==(DirToBeAddedEventArgs obj1, DirToBeAddedEventArgs obj2)
         {
             var result = true;
@@ -109,7 +103,6 @@ namespace PELDEBEX.Library.Chilkat
         /// <param name="obj1"> The obj 1. </param>
         /// <param name="obj2"> The obj 2. </param>
         /// <returns> The result of the operator. </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool operator !=(DirToBeAddedEventArgs obj1, DirToBeAddedEventArgs obj2)
         {
             // The != operators just negate the matching ==, so both stay consistent when ==
@@ -123,7 +116,6 @@ namespace PELDEBEX.Library.Chilkat
         /// <param name="obj1"> The obj 1. </param>
         /// <param name="obj2"> The obj 2. </param>
         /// <returns> The result of the operator. </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool operator ==(DirToBeAddedEventArgs obj1, object obj2)
         {
             var result = true;
@@ -142,7 +134,6 @@ namespace PELDEBEX.Library.Chilkat
         /// <param name="obj1"> The obj 1. </param>
         /// <param name="obj2"> The obj 2. </param>
         /// <returns> The result of the operator. </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool operator !=(DirToBeAddedEventArgs obj1, object obj2)
         {
             return !(obj1 == obj2);
@@ -154,7 +145,6 @@ namespace PELDEBEX.Library.Chilkat
         /// <param name="obj1"> The obj 1. </param>
         /// <param name="obj2"> The obj 2. </param>
         /// <returns> The result of the operator. </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool operator ==(object obj1, DirToBeAddedEventArgs obj2)
         {
             var result = true;
@@ -173,7 +163,6 @@ namespace PELDEBEX.Library.Chilkat
         /// <param name="obj1"> The obj 1. </param>
         /// <param name="obj2"> The obj 2. </param>
         /// <returns> The result of the operator. </returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool operator !=(object obj1, DirToBeAddedEventArgs obj2)
         {
             return !(obj1 == obj2);

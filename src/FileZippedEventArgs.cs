@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 namespace PELDEBEX.Library.Chilkat
 {
@@ -9,7 +8,6 @@ namespace PELDEBEX.Library.Chilkat
     /// </summary>
     public class FileZippedEventArgs : EventArgs, IEquatable<FileZippedEventArgs>
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public FileZippedEventArgs(string filename, long fileSize, long compressedSize)
         {
             Filename = filename;
@@ -17,7 +15,6 @@ namespace PELDEBEX.Library.Chilkat
             CompressedSize = compressedSize;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Equals(FileZippedEventArgs other)
         {
             if (ReferenceEquals(other, this))
@@ -34,7 +31,6 @@ namespace PELDEBEX.Library.Chilkat
                 && Abort == other.Abort;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Equals(object obj)
         {
             if (ReferenceEquals(obj, this))
@@ -54,7 +50,6 @@ namespace PELDEBEX.Library.Chilkat
             return Equals((FileZippedEventArgs) obj);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override int GetHashCode()
         {
             // Must use the same four properties as Equals so equal instances hash alike; a null
@@ -66,25 +61,21 @@ namespace PELDEBEX.Library.Chilkat
         /// The mixed object overloads let a comparison against an object-typed value still use
         /// value equality instead of reference equality.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool operator !=(object obj1, FileZippedEventArgs obj2)
         {
             return !(obj1 == obj2);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool operator !=(FileZippedEventArgs obj1, object obj2)
         {
             return !(obj1 == obj2);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool operator !=(FileZippedEventArgs obj1, FileZippedEventArgs obj2)
         {
             return !(obj1 == obj2);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool operator ==(object obj1, FileZippedEventArgs obj2)
         {
             if (ReferenceEquals(obj1, obj2))
@@ -100,7 +91,6 @@ namespace PELDEBEX.Library.Chilkat
             return ((object) obj2).Equals(obj1);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool operator ==(FileZippedEventArgs obj1, object obj2)
         {
             if (ReferenceEquals(obj1, obj2))
@@ -118,7 +108,6 @@ namespace PELDEBEX.Library.Chilkat
         /// Reference and null checks run first so two nulls compare equal and a single null never
         /// reaches Equals.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool operator ==(FileZippedEventArgs obj1, FileZippedEventArgs obj2)
         {
             if (ReferenceEquals(obj1, obj2))
@@ -134,23 +123,17 @@ namespace PELDEBEX.Library.Chilkat
 
         // Properties
         public string Filename {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             private set;
         }
 
         public long FileSize {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             private set;
         }
 
         public long CompressedSize {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             private set;
         }
 
@@ -159,9 +142,7 @@ namespace PELDEBEX.Library.Chilkat
         /// while an instance sits in a hash set.
         /// </summary>
         public bool Abort {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             private set;
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Xml;
 
@@ -8,7 +7,6 @@ namespace PELDEBEX.Library.Chilkat
 {
     internal static class Helper
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ParseChilkatXmlError(string xml)
         {
             XmlDocument document;
