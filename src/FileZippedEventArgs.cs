@@ -88,7 +88,7 @@ namespace PELDEBEX.Library.Chilkat
             }
             // Dispatches through the virtual Equals of obj2, so the type check there decides
             // whether obj1 can match at all.
-            return ((object) obj2).Equals(obj1);
+            return obj2.Equals(obj1);
         }
 
         public static bool operator ==(FileZippedEventArgs obj1, object obj2)
@@ -101,7 +101,7 @@ namespace PELDEBEX.Library.Chilkat
             {
                 return false;
             }
-            return ((object) obj1).Equals(obj2);
+            return obj1.Equals(obj2);
         }
 
         /// <summary>

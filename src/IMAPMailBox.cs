@@ -176,7 +176,7 @@ namespace PELDEBEX.Library.Chilkat
 
 			bool returnValue = !ReferenceEquals(obj1, null) && !ReferenceEquals(obj2, null);
 			if (returnValue)
-				returnValue = ((object) obj1).Equals(obj2);
+				returnValue = obj1.Equals(obj2);
 
 			return returnValue;
 		}
@@ -193,7 +193,7 @@ namespace PELDEBEX.Library.Chilkat
 
 			bool returnValue = !ReferenceEquals(obj1, null) && !ReferenceEquals(obj2, null);
 			if (returnValue)
-				returnValue = ((object) obj2).Equals(obj1);
+				returnValue = obj2.Equals(obj1);
 
 			return returnValue;
 		}

@@ -38,8 +38,7 @@ namespace PELDEBEX.Library.Chilkat
 
         public void Pop3BeginSession()
         {
-			bool m = m_mailman.Pop3BeginSession();
-            if (!m)
+            if (!m_mailman.Pop3BeginSession())
                 throw new ChilkatException(Helper.ParseChilkatXmlError(this.m_mailman.LastErrorXml));
         }
 
@@ -62,7 +61,7 @@ namespace PELDEBEX.Library.Chilkat
         {
 			// A null result means the fetch failed; the library's last error XML is turned into
 			// the exception text.
-			Email email = (Email)m_mailman.FetchEmail(uidl);
+			Email email = m_mailman.FetchEmail(uidl);
 			if (email != null)
 				 return new EmailMsg(email);
 			 else
@@ -71,8 +70,7 @@ namespace PELDEBEX.Library.Chilkat
 
         public void Delete(string uidl)
         {
-			bool m = m_mailman.DeleteByUidl(uidl);
-            if (!m)
+            if (!m_mailman.DeleteByUidl(uidl))
                 throw new ChilkatException(Helper.ParseChilkatXmlError(this.m_mailman.LastErrorXml));
         }
           
@@ -86,15 +84,14 @@ namespace PELDEBEX.Library.Chilkat
         {
             DateTime uTime;
 			// Only the header is fetched, so reading the date does not download the message body.
-			Email email = (Email)m_mailman.FetchSingleHeaderByUidl(0, uidl);
+			Email email = m_mailman.FetchSingleHeaderByUidl(0, uidl);
 			if (email != null)
 			{
                 try
                 {
-					DateTime time = email.LocalDate;
                     // LocalDate is converted to UTC so callers compare receive times independent
                     // of the machine's time zone.
-                    uTime = time.ToUniversalTime();
+                    uTime = email.LocalDate.ToUniversalTime();
                 }
                 finally
                 {

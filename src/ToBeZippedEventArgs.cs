@@ -93,7 +93,6 @@ namespace PELDEBEX.Library.Chilkat
         public static bool operator ==(ToBeZippedEventArgs obj1, ToBeZippedEventArgs obj2)
         {
             bool returnValue;
-            bool condition;
 
             // Two nulls, or one shared reference, are equal here before any member is called on a
             // null operand.
@@ -107,8 +106,7 @@ namespace PELDEBEX.Library.Chilkat
             }
             else
             {
-                condition = (!object.ReferenceEquals(obj2, null));
-                if (!condition)
+                if (object.ReferenceEquals(obj2, null))
                     returnValue = false;
                 else
                     returnValue = obj1.Equals(obj2);
@@ -129,7 +127,6 @@ namespace PELDEBEX.Library.Chilkat
         public static bool operator ==(ToBeZippedEventArgs obj1, object obj2)
         {
             bool returnValue;
-            bool condition;
 
             if (object.ReferenceEquals(obj1, obj2))
             {
@@ -141,8 +138,7 @@ namespace PELDEBEX.Library.Chilkat
             }
             else
             {
-                condition = (!object.ReferenceEquals(obj2, null));
-                if (!condition)
+                if (object.ReferenceEquals(obj2, null))
                     returnValue = false;
                 else
                     returnValue = obj1.Equals(obj2);
@@ -159,7 +155,6 @@ namespace PELDEBEX.Library.Chilkat
         public static bool operator ==(object obj1, ToBeZippedEventArgs obj2)
         {
             bool returnValue;
-            bool condition;
 
             if (object.ReferenceEquals(obj1, obj2))
             {
@@ -171,8 +166,7 @@ namespace PELDEBEX.Library.Chilkat
             }
             else
             {
-                condition = (!object.ReferenceEquals(obj2, null));
-                if (!condition)
+                if (object.ReferenceEquals(obj2, null))
                     returnValue = false;
                 else
                     returnValue = obj2.Equals(obj1);

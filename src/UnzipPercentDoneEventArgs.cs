@@ -88,7 +88,6 @@ namespace PELDEBEX.Library.Chilkat {
         #region Operators
         public static bool operator ==(UnzipPercentDoneEventArgs obj1, UnzipPercentDoneEventArgs obj2) {
             bool returnValue;
-            bool condition;
 
             // This covers both operands null and a shared reference before either one is
             // dereferenced.
@@ -99,9 +98,8 @@ namespace PELDEBEX.Library.Chilkat {
                 returnValue = false;
             }
             else {
-                condition = (!object.ReferenceEquals(obj2, null));
-                if (!condition) returnValue = false
-                   ; else
+                if (object.ReferenceEquals(obj2, null)) returnValue = false;
+                else
                     returnValue = obj1.Equals(obj2);
             }
 
@@ -114,7 +112,6 @@ namespace PELDEBEX.Library.Chilkat {
 
         public static bool operator ==(UnzipPercentDoneEventArgs obj1, object obj2) {
             bool returnValue;
-            bool condition;
 
             if (object.ReferenceEquals(obj1, obj2)) {
                 returnValue = true;
@@ -123,9 +120,8 @@ namespace PELDEBEX.Library.Chilkat {
                 returnValue = false;
             }
             else {
-                condition = (!object.ReferenceEquals(obj2, null));
-                if (!condition) returnValue = false
-                   ; else
+                if (object.ReferenceEquals(obj2, null)) returnValue = false;
+                else
                     returnValue = obj1.Equals(obj2);
             }
 
@@ -138,7 +134,6 @@ namespace PELDEBEX.Library.Chilkat {
 
         public static bool operator ==(object obj1, UnzipPercentDoneEventArgs obj2) {
             bool returnValue;
-            bool condition;
 
             if (object.ReferenceEquals(obj1, obj2)) {
                 returnValue = true;
@@ -147,9 +142,8 @@ namespace PELDEBEX.Library.Chilkat {
                 returnValue = false;
             }
             else {
-                condition = (!object.ReferenceEquals(obj2, null));
-                if (!condition) returnValue = false
-                   ; else
+                if (object.ReferenceEquals(obj2, null)) returnValue = false;
+                else
                     returnValue = obj2.Equals(obj1);
             }
 
