@@ -24,7 +24,7 @@ namespace PELDEBEX.Library.Chilkat
                 bool  success  = rar.Open(rarFile);           
                 if (success != true) throw (new Exception(Helper.ParseChilkatXmlError(rar.LastErrorXml)));
 
-                System.Collections.ArrayList l = new System.Collections.ArrayList();
+                System.Collections.ArrayList files = new System.Collections.ArrayList();
 
                 // Loop over the bundle entries.
                 int n;
@@ -39,7 +39,7 @@ namespace PELDEBEX.Library.Chilkat
                         // archive holding only folders gives an empty array.
                         if (entry.IsDirectory == false)
                         {
-                            l.Add(entry.Filename);
+                            files.Add(entry.Filename);
                         }
                     }
                     finally
@@ -52,7 +52,7 @@ namespace PELDEBEX.Library.Chilkat
 
                 // The ArrayList holds only strings, so the typed copy to string[] cannot fail on
                 // element type.
-                return (string[])l.ToArray(typeof(string));
+                return (string[])files.ToArray(typeof(string));
             }
             finally
             {
